@@ -41,7 +41,7 @@ public class Form_主界面 : Form
             MainLoad.form_限玩模式 = new Form_限玩模式();
             MainLoad.form_限玩模式.TopLevel = false;
             MainLoad.form_限玩模式.FormBorderStyle = FormBorderStyle.None;
-            MainLoad.form_限玩模式.Size = this.splitContainer1.Panel2.Size;
+            MainLoad.form_限玩模式.Dock = DockStyle.Fill;
             this.splitContainer1.Panel2.Controls.Add(MainLoad.form_限玩模式);
 
             MainLoad.form_定时关机.get_初始化载入数据();
