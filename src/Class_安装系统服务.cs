@@ -5,14 +5,14 @@ using System;
 /// </summary>
 public static class Class_安装系统服务
 {
-    //只删除服务,不重新安装
+    //只删除服务,不重新安装(软件只在卸载时调用)
     public static bool b_只卸载 = false;
 
     public static void set_安装系统服务()
     {
         try
         {
-            //先删除旧服务(软件没有单独的服务程序,只卸载时到此为止)
+            //删除服务
             Class_PC控制.cmd_exe("删除服务", "sc delete " + Class_操作系统服务.str_服务名称);
         }
         catch

@@ -79,12 +79,8 @@ public class 定时任务测试 : 测试基类
         启动();
         Config.Save("jintianleijidate", DateTime.Now.ToString("yyyyMMdd"));
         Config.Save("jintianleijishijian", "120000");
-        //从一秒的开头开始,查询时还在同一秒
-        while (DateTime.Now.Millisecond > 300)
-        {
-            Thread.Sleep(20);
-        }
-        string 现在 = DateTime.Now.ToString("HH:mm:ss");
+        //任务定在两秒后,到了那一秒再执行
+        string 现在 = DateTime.Now.AddSeconds(2).ToString("HH:mm:ss");
         添加任务("每天", "关机", 现在, "");
         添加任务("现在开始等待", "重启", 现在, "");
         添加任务("一次", "注销", 现在, "");
@@ -96,6 +92,10 @@ public class 定时任务测试 : 测试基类
         添加任务("每天累计使用时间", "提醒", "", "累计提醒");
         DataSql.Update_data("update dingshiguanji set 等待时间=1 where 分类='每天累计使用时间'");
 
+        while (DateTime.Now.ToString("HH:mm:ss") != 现在)
+        {
+            Thread.Sleep(20);
+        }
         Form_定时关机 页面 = MainLoad.form_定时关机;
         //每次只让测试调用的那个计时器执行
         Func<string, string[]> 执行 = 计时器 =>
