@@ -69,6 +69,10 @@ public class 主界面测试 : 测试基类
         //开启任务
         Assert.Equal(new[] { str_提醒 }, 弹窗(() => 调用(MainLoad.form_定时关机, "dataGridView1_CellClick", null, new DataGridViewCellEventArgs(4, 0))));
         Assert.Equal("开启", 查询("select 开关 from dingshiguanji").Rows[0][0]);
+        //修改后保存不开启任务
+        MainLoad.form_定时关机.dataGridView1.Rows[0].Selected = true;
+        弹窗(() => 调用(MainLoad.form_定时关机, "修改ToolStripMenuItem_Click", null, EventArgs.Empty), f => ((Form_定时关机设置)f).button保存.PerformClick());
+        Assert.Equal("开启", 查询("select 开关 from dingshiguanji").Rows[0][0]);
         //启用限玩模式
         MainLoad.form_限玩模式.checkBox启用限玩模式.Checked = true;
         Assert.Equal(new[] { str_提醒 }, 弹窗(() => 点击(MainLoad.form_限玩模式, "checkBox启用限玩模式_Click")));
