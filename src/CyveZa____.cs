@@ -329,7 +329,11 @@ public class Form_限玩模式 : System.Windows.Forms.Form
                 //已使用过的时间归零;
                 int_已使用时间 = 0;
                 label已累计使用时间.Text = "正在累计使用时间,每隔一分钟更新一次!";
-                限玩截止时间 = DateTime.Now.AddMinutes(int_限制使用时间);
+                //截止时间未到(锁屏中重启软件)时不延长
+                if (限玩截止时间 <= DateTime.Now)
+                {
+                    限玩截止时间 = DateTime.Now.AddMinutes(int_限制使用时间);
+                }
                 DataSql.Update_data("update xwms set 已使用时间='" + "0" + "',限玩截止时间='" + 限玩截止时间.ToString("yyyy-MM-dd HH:mm:ss") + "' ");
                 timer等待解锁.Enabled = true;
 

@@ -124,6 +124,10 @@ public partial class Form_卸载窗口 : Form
             else
             {
                 MessageBox.Show("无法找到卸载程序！", "提示");
+                //恢复按钮,窗口可以关闭
+                button继续卸载.Text = "继续卸载";
+                button继续卸载.Enabled = true;
+                button我暂时不卸载了.Enabled = true;
                 return;
             }
 
@@ -141,6 +145,8 @@ public partial class Form_卸载窗口 : Form
            
             Application.DoEvents();
 
+            //已交给 msiexec 卸载,恢复按钮才能关闭窗口
+            button继续卸载.Enabled = true;
             this.Close();
 
 
@@ -266,7 +272,7 @@ public partial class Form_卸载窗口 : Form
     private void Form_卸载窗口_FormClosing(object sender, FormClosingEventArgs e)
     {
         // While uninstalling, the continue button is disabled, so every close request is cancelled
-        // until the process exits.
+        // until the process exits or the uninstall is handed to msiexec.
         if (!this.button继续卸载.Enabled)
         {
             e.Cancel = true;

@@ -71,10 +71,11 @@ public class 密码和卸载测试 : 测试基类
         Assert.True(卸载.IsDisposed);
     }
 
-    [Fact]
-    public void 卸载_密码正确执行每一步后退出()
+    //软件副本(卸载删的是它),程序和载入的库设为不能删除(Windows 上运行中的文件删不掉)
+    private const string str_锁定文件 = "TaskLock.exe TaskLock.Tests.exe System.Data.SQLite.dll libwinapi.so";
+
+    private string 复制软件()
     {
-        //软件副本,程序和载入的库设为不能删除(Windows 上运行中的文件删不掉)
         string 副本 = Path.Combine(str_目录, "程序");
         Directory.CreateDirectory(副本);
         foreach (string 文件 in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory))
@@ -83,27 +84,43 @@ public class 密码和卸载测试 : 测试基类
         }
         Class_all.str_软件运行目录 = 副本;
         Config.Save("anquanmima", jiami.Encrypt("123"));
-        string 锁定文件 = "TaskLock.exe TaskLock.Tests.exe System.Data.SQLite.dll libwinapi.so";
-        Process.Start(new ProcessStartInfo("chattr", "+i " + 锁定文件) { WorkingDirectory = 副本, UseShellExecute = false }).WaitForExit();
+        运行("chattr", "+i " + str_锁定文件, 副本);
+        return 副本;
+    }
+
+    private static void 运行(string 程序, string 参数, string 目录)
+    {
+        Process.Start(new ProcessStartInfo(程序, 参数) { WorkingDirectory = 目录, UseShellExecute = false }).WaitForExit();
+    }
+
+    //在测试目录里启动副本的子进程(下面的 Main),返回它的输出
+    private string 运行卸载(string 副本, int 退出代码)
+    {
+        ProcessStartInfo 启动信息 = new ProcessStartInfo("mono", "\"" + Path.Combine(副本, "TaskLock.Tests.exe") + "\"") { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = str_目录 };
+        //桌面放在测试目录里
+        启动信息.EnvironmentVariables["HOME"] = str_目录;
+        Directory.CreateDirectory(Path.Combine(str_目录, "Desktop"));
+        Process 卸载 = Process.Start(启动信息);
+        //卸载中弹出消息框会一直等着
+        bool bool_已退出 = 卸载.WaitForExit(60000);
+        if (!bool_已退出)
+        {
+            卸载.Kill();
+        }
+        Assert.True(bool_已退出);
+        Assert.Equal(退出代码, 卸载.ExitCode);
+        return 卸载.StandardOutput.ReadToEnd().Trim();
+    }
+
+    [Fact]
+    public void 卸载_密码正确执行每一步后退出()
+    {
+        string 副本 = 复制软件();
+        准备注册项();
         try
         {
-            ProcessStartInfo 启动信息 = new ProcessStartInfo("mono", "\"" + Path.Combine(副本, "TaskLock.Tests.exe") + "\"") { UseShellExecute = false, RedirectStandardOutput = true };
-            //桌面放在测试目录里
-            启动信息.EnvironmentVariables["HOME"] = str_目录;
-            Directory.CreateDirectory(Path.Combine(str_目录, "Desktop"));
-            Process 卸载 = Process.Start(启动信息);
-            //卸载中弹出消息框会一直等着
-            bool bool_已退出 = 卸载.WaitForExit(60000);
-            if (!bool_已退出)
-            {
-                卸载.Kill();
-            }
-            Assert.True(bool_已退出);
-            string 输出 = 卸载.StandardOutput.ReadToEnd();
-
-            Assert.Equal(0, 卸载.ExitCode);
             //三个注册项已删除,服务禁用,卸载中关不掉窗口
-            Assert.Equal("False False False 4 True", 输出.Trim());
+            Assert.Equal("False False False 4 True", 运行卸载(副本, 0));
             string 日志 = 等待命令日志("sc delete");
             Assert.Contains("cmd.exe /c msiexec /qn /quiet /uninstall " + Class_all.卸载key, 日志);
             Assert.Contains("cmd.exe /c sc stop " + Class_操作系统服务.str_服务名称, 日志);
@@ -116,20 +133,55 @@ public class 密码和卸载测试 : 测试基类
         }
         finally
         {
-            Process.Start(new ProcessStartInfo("chattr", "-i " + 锁定文件) { WorkingDirectory = 副本, UseShellExecute = false }).WaitForExit();
+            运行("chattr", "-i " + str_锁定文件, 副本);
         }
     }
 
+    [Fact]
+    public void 卸载_注册项删不掉时交给msiexec后关闭窗口()
+    {
+        string 副本 = 复制软件();
+        //注册项删不掉(Mono 的注册表目录设为不能修改,其它 有删不掉的子项时它的值才留着);Windows 的 msiexec 在(Mono 按原样查找这个路径)
+        准备注册项();
+        Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\其它\子项").Close();
+        string 注册表 = "/etc/mono/registry/LocalMachine/software/";
+        string 注册项目录 = 注册表 + "microsoft/windows/currentversion/uninstall " + 注册表 + "microsoft/windows/currentversion/uninstall/其它 " + 注册表 + "classes/installer/products";
+        运行("touch", @"'C:\Windows\system32\msiexec.exe'", str_目录);
+        运行("chattr", "+i " + 注册项目录, "/");
+        try
+        {
+            //注册项还在,服务没动,窗口已关闭
+            Assert.Equal("True True True 2 False", 运行卸载(副本, 2));
+            //Mono 传给 cmd.exe 替身的参数里没有反斜杠
+            Assert.Contains("system32msiexec.exe /x " + Class_all.卸载key, 等待命令日志("/x"));
+        }
+        finally
+        {
+            运行("chattr", "-i " + 注册项目录, "/");
+            运行("chattr", "-i " + str_锁定文件, 副本);
+            Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + Class_all.卸载key);
+            Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\其它");
+            Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\Classes\Installer\Products\" + Class_all.卸载key2);
+        }
+    }
+
+    private static void 准备注册项()
+    {
+        Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + Class_all.卸载key).Close();
+        using (RegistryKey 其它 = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\其它"))
+        {
+            其它.SetValue("DisplayName", Class_all.卸载名字_自身名称版本);
+        }
+        Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Classes\Installer\Products\" + Class_all.卸载key2).Close();
+    }
+
     /// <summary>
-    /// 上面测试的子进程:准备注册项,启动主界面,在卸载窗口输入正确密码后继续卸载
+    /// 上面两个测试的子进程:启动主界面,在卸载窗口输入正确密码后继续卸载
     /// </summary>
     [STAThread]
     public static int Main()
     {
         string str_服务 = @"SYSTEM\CurrentControlSet\Services\" + Class_操作系统服务.str_服务名称;
-        Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + Class_all.卸载key).Close();
-        Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\其它").SetValue("DisplayName", Class_all.卸载名字_自身名称版本);
-        Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Classes\Installer\Products\" + Class_all.卸载key2).Close();
         Registry.LocalMachine.CreateSubKey(str_服务).SetValue("Start", 2);
 
         MainLoad.mainfrm主界面 = new Form_主界面();

@@ -128,12 +128,15 @@ public class 限玩模式测试 : 测试基类
     [Fact]
     public void 截止时间内重启软件再次锁屏()
     {
-        DataSql.Update_data("update xwms set 开关='True',每次使用时间='2',每次限制时间='1',提醒时间='10',限玩截止时间='" + DateTime.Now.AddMinutes(1).ToString("yyyy-MM-dd HH:mm:ss") + "'");
-        //启动时不提前提醒,直接锁屏
+        string str_截止时间 = DateTime.Now.AddMinutes(10).ToString("yyyy-MM-dd HH:mm:ss");
+        DataSql.Update_data("update xwms set 开关='True',每次使用时间='2',每次限制时间='60',提醒时间='10',限玩截止时间='" + str_截止时间 + "'");
+        //启动时不提前提醒,直接锁屏,截止时间不变
         启动();
         Assert.True(MainLoad.frmLockScreen.Visible);
         Assert.True(MainLoad.frmLockScreen.b_限玩模式);
         Assert.True(页面.checkBox启用限玩模式.Checked);
+        Assert.Equal(str_截止时间, MainLoad.frmLockScreen.限玩截止时间);
+        Assert.Equal(str_截止时间, 查询("select 限玩截止时间 from xwms").Rows[0][0]);
     }
 
     [Fact]
