@@ -178,7 +178,7 @@ public class Form_定时关机 : Form
                     dataGridView1.Rows[RowIndex].Cells["开关"].Value = MainLoad.mainfrm主界面.imageList1.Images[1];
                     dataGridView1.Rows[RowIndex].Cells["开关"].ToolTipText = "已开启,点击关闭任务";
                 }
-                DataSql.Update_data("update dingshiguanji set 开关='" + str_开关状态 + "',状态='" + dataGridView1.Rows[RowIndex].Cells["状态"].Value.ToString() + "',上次执行时间='2000-11-11 11:11:11' where 编号=" + (str_编号 ?? ""));
+                DataSql.Update_data("update dingshiguanji set 开关='" + str_开关状态 + "',状态='" + dataGridView1.Rows[RowIndex].Cells["状态"].Value.ToString() + "',上次执行时间='2000-11-11 11:11:11' where 编号=" + str_编号);
             }
             //5是修改按鈕。点击后会出现右键菜单
             if (ColumnIndex == 5)
@@ -212,7 +212,7 @@ public class Form_定时关机 : Form
     {
         try
         {
-            string query = "select * from dingshiguanji where 编号=" + (编号 ?? "");
+            string query = "select * from dingshiguanji where 编号=" + 编号;
             DataTable dataTable = DataSql.Select_DataTable(query);
             if (str_分类 == "现在开始等待")
             {
@@ -220,7 +220,7 @@ public class Form_定时关机 : Form
                 string str_时间;
                 //要先转到几分钟或者几个小时之后
                 str_时间 = DateTime.Now.AddMinutes(double.Parse(str_等待时间)).ToString("HH:mm:ss");
-                DataSql.Update_data("update dingshiguanji set 执行时间='" + str_时间 + "'  where 编号=" + (编号 ?? ""));
+                DataSql.Update_data("update dingshiguanji set 执行时间='" + str_时间 + "'  where 编号=" + 编号);
             }
             dataTable.Dispose();
             dataTable = null;
@@ -253,7 +253,7 @@ public class Form_定时关机 : Form
                 //如果是一次和现在开始等待的情况.去掉开启操作，试用期显示的闲置时间会越来越长，试用时间快到时。注册后，会发现，有时候能执行，有时候不能执行，因为闲置时间太长了
                 if (str_分类 == "一次" || str_分类 == "现在开始等待")
                 {
-                    sql = "update dingshiguanji set 开关='开启',状态='' where 编号=" + (str_编号 ?? "");
+                    sql = "update dingshiguanji set 开关='开启',状态='' where 编号=" + str_编号;
                     set_更新数据(sql);
                 }
                 Class_PC控制.get_执行命令代码(str_执行任务, str_执行等待时间, str_提醒内容, "【定时任务】发起请求");
@@ -293,9 +293,9 @@ public class Form_定时关机 : Form
         this.add_运行时间();
         try
         {
-            long MaxTicks = 0;
+            long 开机分钟数 = 0;
             MainLoad.mainfrm主界面.toolStripStatusLabel运行状态.Text = "时间:" + DateTime.Now.ToString("yyyy年MM月dd日 HH时mm分ss秒") + "    ";
-            MainLoad.mainfrm主界面.toolStripStatusLabel电脑开机运行时间.Text = "开机到现在已运行:" + Class_PC控制.get_电脑从开机到现在已运行时间(ref MaxTicks) + "";
+            MainLoad.mainfrm主界面.toolStripStatusLabel电脑开机运行时间.Text = "开机到现在已运行:" + Class_PC控制.get_电脑从开机到现在已运行时间(ref 开机分钟数);
             set_判断每天累计使用时间();
             set_判断电脑开机等待();
         }
@@ -325,7 +325,7 @@ public class Form_定时关机 : Form
                 //看是由什么分类任务。如果是一次性的则需把次任务关闭.如果不是则不改变开关状态
                 if (str_分类 == "一次")
                 {
-                    sql = "update dingshiguanji set 开关='开启',状态='' where 编号=" + (str_编号 ?? "");
+                    sql = "update dingshiguanji set 开关='开启',状态='' where 编号=" + str_编号;
                     set_更新数据(sql);
                 }
                 Class_PC控制.get_执行命令代码(str_执行任务, str_执行等待时间, str_提醒内容, "【定时任务】发起请求");
@@ -342,7 +342,7 @@ public class Form_定时关机 : Form
         try
         {
             string str_今天是星期几 = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.GetDayName(DateTime.Now.DayOfWeek);
-            string sql = "select * from dingshiguanji where 分类='每周' and 开关='关闭' and 执行时间>='" + DateTime.Now.ToString("HH:mm:ss") + "' and 执行时间<'" + DateTime.Now.AddSeconds(1).ToString("HH:mm:ss") + "' and 每周执行日期='" + (str_今天是星期几) + "' ";
+            string sql = "select * from dingshiguanji where 分类='每周' and 开关='关闭' and 执行时间>='" + DateTime.Now.ToString("HH:mm:ss") + "' and 执行时间<'" + DateTime.Now.AddSeconds(1).ToString("HH:mm:ss") + "' and 每周执行日期='" + str_今天是星期几 + "' ";
             DataTable dataTable = DataSql.Select_DataTable(sql);
             for (int i = 0; i < dataTable.Rows.Count; i++)
             {
@@ -367,7 +367,7 @@ public class Form_定时关机 : Form
         try
         {
             string str_今天是_几号 = DateTime.Now.Date.ToString("dd") + "日";
-            string sql = "select * from dingshiguanji where 分类='每月' and 开关='关闭' and 执行时间>='" + DateTime.Now.ToString("HH:mm:ss") + "' and 执行时间<'" + DateTime.Now.AddSeconds(1).ToString("HH:mm:ss") + "' and 每月执行日期='" + (str_今天是_几号) + "' ";
+            string sql = "select * from dingshiguanji where 分类='每月' and 开关='关闭' and 执行时间>='" + DateTime.Now.ToString("HH:mm:ss") + "' and 执行时间<'" + DateTime.Now.AddSeconds(1).ToString("HH:mm:ss") + "' and 每月执行日期='" + str_今天是_几号 + "' ";
             DataTable dataTable = DataSql.Select_DataTable(sql);
             for (int i = 0; i < dataTable.Rows.Count; i++)
             {
@@ -396,7 +396,7 @@ public class Form_定时关机 : Form
             //获取当天已累计使用时间
             this.get_当天已累计使用时间(ref int_每天已累计使用时间);
             int_每天已累计使用时间 = int_每天已累计使用时间 / 60000;//毫秒转为分钟
-            string sql = "select * from dingshiguanji where 分类='每天累计使用时间' and 开关='关闭' and 等待时间<" + int_每天已累计使用时间 + "";
+            string sql = "select * from dingshiguanji where 分类='每天累计使用时间' and 开关='关闭' and 等待时间<" + int_每天已累计使用时间;
             DataTable dataTable = DataSql.Select_DataTable(sql);
             for (int i = 0; i < dataTable.Rows.Count; i++)
             {
@@ -422,10 +422,10 @@ public class Form_定时关机 : Form
             int_每天已累计使用时间 = 0;
             string out_string_时间 = "";
             int.TryParse(Config.Read("jintianleijishijian"), out int_每天已累计使用时间);
-            int tmp = int_每天已累计使用时间 / 60000;
-            int day = tmp / 60 / 24;
-            int hour = tmp / 60 % 24;
-            int min = tmp % 60;
+            int int_分钟数 = int_每天已累计使用时间 / 60000;
+            int day = int_分钟数 / 60 / 24;
+            int hour = int_分钟数 / 60 % 24;
+            int min = int_分钟数 % 60;
             if (int_每天已累计使用时间 > 60)
                 out_string_时间 = string.Format("{0} 天 {1} 小时 {2} 分钟", day, hour, min);
 
@@ -433,7 +433,7 @@ public class Form_定时关机 : Form
             {
                 out_string_时间 = "0 分钟";
             }
-            MainLoad.mainfrm主界面.toolStripStatusLabel当天累计使用时间.Text = "当天累计使用:" + out_string_时间 + "";
+            MainLoad.mainfrm主界面.toolStripStatusLabel当天累计使用时间.Text = "当天累计使用:" + out_string_时间;
         }
         catch
         {
@@ -444,15 +444,15 @@ public class Form_定时关机 : Form
 
     public void add_运行时间()
     {
-        int str_运行时间 = 0;
+        int int_运行时间 = 0;
         try
         {
             int timer_时间 = timer通用定时.Interval;//计时器时间
             string str_日期 = Config.Read("jintianleijidate");
             if (DateTime.Now.ToString("yyyyMMdd") == str_日期)
             {
-                int.TryParse(Config.Read("jintianleijishijian"), out str_运行时间);
-                str_运行时间 = str_运行时间 + timer_时间;//计时器增加的运行时间
+                int.TryParse(Config.Read("jintianleijishijian"), out int_运行时间);
+                int_运行时间 = int_运行时间 + timer_时间;//计时器增加的运行时间
             }
 
         }
@@ -462,7 +462,7 @@ public class Form_定时关机 : Form
         //保存
         try
         {
-            Config.Save("jintianleijishijian", str_运行时间.ToString());
+            Config.Save("jintianleijishijian", int_运行时间.ToString());
             Config.Save("jintianleijidate", DateTime.Now.ToString("yyyyMMdd"));
         }
         catch
@@ -527,7 +527,7 @@ public class Form_定时关机 : Form
                 string str_提醒内容 = dataTable.Rows[i]["提醒内容"].ToString().Trim();
 
 
-                bool 是否成功 = DataSql.Update_data("update dingshiguanji set 上次执行时间='" + (DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "' where 编号=" + (str_编号 ?? "")));
+                DataSql.Update_data("update dingshiguanji set 上次执行时间='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "' where 编号=" + str_编号);
                 Class_PC控制.get_执行命令代码(str_执行任务, str_执行等待时间, str_提醒内容, "【定时任务】发起请求");
             }
 
@@ -559,7 +559,7 @@ public class Form_定时关机 : Form
     private void 删除ToolStripMenuItem_Click(object sender, EventArgs e)
     {
         string str_编号 = dataGridView1.Rows[dataGridView1.SelectedRows[0].Index].Cells["编号"].Value.ToString();
-        string sql = "delete from dingshiguanji where 编号=" + (str_编号 ?? "");
+        string sql = "delete from dingshiguanji where 编号=" + str_编号;
         DataSql.Update_data(sql);
         this.get_初始化载入数据();
     }
