@@ -61,7 +61,7 @@ public class Form_限玩模式 : System.Windows.Forms.Form
     {
         try
         {
-            string Text = "update xwms set " +
+            string sql = "update xwms set " +
             " 开关='" + checkBox启用限玩模式.Checked.ToString () + "'" +
             ",每次使用时间='" + numericUpDown每次使用时间.Value.ToString () + "'" +
             ",每次限制时间='" + numericUpDown限制使用时间.Value.ToString() + "'" +
@@ -72,10 +72,9 @@ public class Form_限玩模式 : System.Windows.Forms.Form
             ",星期四='" + checkBox星期四.Checked.ToString() + "'" +
             ",星期五='" + checkBox星期五.Checked.ToString() + "'" +
             ",星期六='" + checkBox星期六.Checked.ToString() + "'" +
-            ",星期日='" + checkBox星期日.Checked.ToString() + "'" +
-            "";
+            ",星期日='" + checkBox星期日.Checked.ToString() + "'";
 
-            DataSql.Update_data(Text);
+            DataSql.Update_data(sql);
         }
         catch
         {
@@ -89,8 +88,7 @@ public class Form_限玩模式 : System.Windows.Forms.Form
     {
         try
         {
-            string
-            xwmsjspwd = Config.Read("xwmsjspwd");
+            string xwmsjspwd = Config.Read("xwmsjspwd");
             if (xwmsjspwd == "false")
             {
                 radioButton不能使用安全密码解锁.Checked = true;
@@ -223,8 +221,6 @@ public class Form_限玩模式 : System.Windows.Forms.Form
     /// </summary>
     private bool get_启用限玩模式()
     {
-        bool b =  false;
-
         try
         {
             string sql = "select * from xwms";
@@ -285,7 +281,7 @@ public class Form_限玩模式 : System.Windows.Forms.Form
         {
             label已累计使用时间.Text = "未启用限玩模式!";
         }
-        return b;
+        return false;
     }
     #endregion
 
@@ -334,15 +330,15 @@ public class Form_限玩模式 : System.Windows.Forms.Form
                 {
                     限玩截止时间 = DateTime.Now.AddMinutes(int_限制使用时间);
                 }
-                DataSql.Update_data("update xwms set 已使用时间='" + "0" + "',限玩截止时间='" + 限玩截止时间.ToString("yyyy-MM-dd HH:mm:ss") + "' ");
+                DataSql.Update_data("update xwms set 已使用时间='0',限玩截止时间='" + 限玩截止时间.ToString("yyyy-MM-dd HH:mm:ss") + "' ");
                 timer等待解锁.Enabled = true;
 
                 //返回提前提醒
                 if (int_提醒时间 > 0 && (!MainLoad.mainfrm主界面.bool_启动软件中))
                 {
                     label已累计使用时间.Text = "正在累计使用时间,每隔一分钟更新一次!";
-                    bool b = Class_PC控制.set_执行等待时间(int_提醒时间.ToString(),"");
-                    if (b)
+                    bool bool_已取消 = Class_PC控制.set_执行等待时间(int_提醒时间.ToString(),"");
+                    if (bool_已取消)
                     {
                         //重新累计使用时间
                         set_重新累计使用时间();
@@ -392,14 +388,14 @@ public class Form_限玩模式 : System.Windows.Forms.Form
     private bool bp_星期()
     {
         //当前星期
-        string s = Class_all.DayOfWeek();
-        if (checkBox星期一.Checked && s == checkBox星期一.Text) { return true; }
-        else if (checkBox星期二.Checked && s == checkBox星期二.Text) { return true; }
-        else if (checkBox星期三.Checked && s == checkBox星期三.Text) { return true; }
-        else if (checkBox星期四.Checked && s == checkBox星期四.Text) { return true; }
-        else if (checkBox星期五.Checked && s == checkBox星期五.Text) { return true; }
-        else if (checkBox星期六.Checked && s == checkBox星期六.Text) { return true; }
-        else if (checkBox星期日.Checked && s == checkBox星期日.Text) { return true; }
+        string str_星期 = Class_all.DayOfWeek();
+        if (checkBox星期一.Checked && str_星期 == checkBox星期一.Text) { return true; }
+        else if (checkBox星期二.Checked && str_星期 == checkBox星期二.Text) { return true; }
+        else if (checkBox星期三.Checked && str_星期 == checkBox星期三.Text) { return true; }
+        else if (checkBox星期四.Checked && str_星期 == checkBox星期四.Text) { return true; }
+        else if (checkBox星期五.Checked && str_星期 == checkBox星期五.Text) { return true; }
+        else if (checkBox星期六.Checked && str_星期 == checkBox星期六.Text) { return true; }
+        else if (checkBox星期日.Checked && str_星期 == checkBox星期日.Text) { return true; }
         else return false;
     }
     #endregion
@@ -409,7 +405,7 @@ public class Form_限玩模式 : System.Windows.Forms.Form
     private void timer等待解锁_Tick(object sender, EventArgs e)
     {
         timer等待解锁.Enabled = false;
-        if (限玩截止时间 < (DateTime.Now))
+        if (限玩截止时间 < DateTime.Now)
         {
             Class_all.bool_锁屏中 = false;
 
@@ -430,7 +426,7 @@ public class Form_限玩模式 : System.Windows.Forms.Form
         try 
         {
             限玩截止时间 = DateTime.Now.AddHours(-1);
-            DataSql.Update_data("update xwms set 已使用时间='" + "0" + "',限玩截止时间='" + 限玩截止时间.ToString("yyyy-MM-dd HH:mm:ss") + "' ");
+            DataSql.Update_data("update xwms set 已使用时间='0',限玩截止时间='" + 限玩截止时间.ToString("yyyy-MM-dd HH:mm:ss") + "' ");
             timer等待解锁.Enabled = false;
             //使用时间累计时钟
             timer使用时间累积.Enabled = checkBox启用限玩模式.Checked;
