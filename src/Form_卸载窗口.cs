@@ -78,7 +78,7 @@ public partial class Form_卸载窗口 : Form
     private void set_xiezai()
     {
 
-        Yanshi pp = new Yanshi();
+        Yanshi 延时 = new Yanshi();
 
 
         button继续卸载.Text = "正在卸载";
@@ -87,14 +87,14 @@ public partial class Form_卸载窗口 : Form
         // Repaint the changed buttons before the blocking steps below.
         Application.DoEvents();
 
-        string mycommd_1 = "msiexec /qn /quiet /uninstall " + Class_all.卸载key;
-        Class_PC控制.cmd_exe("卸载", mycommd_1);
+        string str_卸载命令 = "msiexec /qn /quiet /uninstall " + Class_all.卸载key;
+        Class_PC控制.cmd_exe("卸载", str_卸载命令);
 
-        pp.yanshi(1000);
-        pp.yanshi(1000);
-        pp.yanshi(1000);
-        pp.yanshi(1000);
-        pp.yanshi(1000);
+        延时.yanshi(1000);
+        延时.yanshi(1000);
+        延时.yanshi(1000);
+        延时.yanshi(1000);
+        延时.yanshi(1000);
 
         MainLoad.form_安全设置.delete_删除开始菜单文件夹();
 
@@ -111,15 +111,15 @@ public partial class Form_卸载窗口 : Form
         // Otherwise clean up by hand.
         if (bp_是不是卸载())
         {
-            string zt_32_Uninstall = null;
+            string str_32位卸载命令 = null;
             // SysWOW64 exists only on 64-bit Windows, so there the 32-bit msiexec is chosen.
             if (System.IO.File.Exists(@"C:\Windows\SysWOW64\msiexec.exe"))
             {
-                zt_32_Uninstall = @"C:\Windows\SysWOW64\msiexec.exe /x " + Class_all.卸载key;
+                str_32位卸载命令 = @"C:\Windows\SysWOW64\msiexec.exe /x " + Class_all.卸载key;
             }
             else if (System.IO.File.Exists(@"C:\Windows\system32\msiexec.exe"))
             {
-                zt_32_Uninstall = @"C:\Windows\system32\msiexec.exe /x " + Class_all.卸载key;
+                str_32位卸载命令 = @"C:\Windows\system32\msiexec.exe /x " + Class_all.卸载key;
             }
             else
             {
@@ -133,13 +133,13 @@ public partial class Form_卸载窗口 : Form
 
             try
             {
-                Class_PC控制.cmd_exe("卸载", zt_32_Uninstall);
+                Class_PC控制.cmd_exe("卸载", str_32位卸载命令);
             }
             catch
             {
 
                 // The copied command lets the user run the same uninstall from Win+R.
-                Clipboard.SetText(zt_32_Uninstall);
+                Clipboard.SetText(str_32位卸载命令);
                 MessageBox.Show("无法调用卸载命令，命令已复制到剪切板，如果还需要卸载，请使用快捷键Win+R打开[运行]命令窗口，粘贴命令后点确定即可以运行卸载程序！","提示");
             }
            
@@ -179,8 +179,6 @@ public partial class Form_卸载窗口 : Form
 
 
             Application.DoEvents();
-
-            Yanshi pp2 = new Yanshi();
 
             // Hide the tray icon before exiting, or Windows leaves a stale icon until the mouse
             // passes over it.
